@@ -211,9 +211,7 @@ namespace MusicPlay
         #region 删除选中的歌曲
         private void tsm_musicListDel_Click(object sender, EventArgs e)
         {
-            // Removing from Items while a foreach walks it changes the collection being
-            // enumerated.
-            foreach (ListViewItem lvItem in this.lv_MusicList.Items)
+            foreach (ListViewItem lvItem in this.lv_MusicList.Items.Cast<ListViewItem>().ToList())
             {
                 if (this.lv_MusicList.SelectedItems.Contains(lvItem))
                 {
@@ -221,6 +219,7 @@ namespace MusicPlay
                     if (this.lv_MusicList.SelectedItems.Count != 0)
                     {
                         this.lv_MusicList.Items.RemoveAt(inx);
+                        musicList.Remove(lvItem.SubItems[2].Text);
                         this.groupBox1.Text = "播放列表(" + this.lv_MusicList.Items.Count + ")";
                     }
                 }
@@ -264,7 +263,7 @@ namespace MusicPlay
                 int selectCount = this.lv_MusicList.SelectedItems.Count;
 
                 // 循环执行删除再插入操作
-                foreach (ListViewItem lvItem in this.lv_MusicList.SelectedItems)
+                foreach (ListViewItem lvItem in this.lv_MusicList.SelectedItems.Cast<ListViewItem>().ToList())
                 {
                     ListViewItem lvTemp = lvItem;       // 要移动的单项
                     int indexTemp = lvItem.Index;       // 选择行的索引
@@ -282,7 +281,7 @@ namespace MusicPlay
         private void tsm_musicListClear_Click(object sender, EventArgs e)
         {
             this.lv_MusicList.Items.Clear();
-            // Only the view is cleared; musicList keeps its URLs.
+            musicList.Clear();
             this.groupBox1.Text = "播放列表(0)";
         }
         #endregion
@@ -388,9 +387,6 @@ namespace MusicPlay
         {
             if (this.lv_MusicDown.SelectedIndices != null && this.lv_MusicDown.SelectedIndices.Count > 0)
             {
-                // This is a row in the search results, but auto-advance later reads it as a
-                // playlist row.
-                playIndex = this.lv_MusicDown.SelectedItems[0].Index;
                 playName = this.lv_MusicDown.Items[this.lv_MusicDown.SelectedIndices[0]].SubItems[1].Text;
                 string openPath = this.lv_MusicDown.Items[this.lv_MusicDown.SelectedIndices[0]].SubItems[3].Text;
                 this.axPlayMp3.URL = openPath;
@@ -410,14 +406,9 @@ namespace MusicPlay
 
         private void axPlayMp3_PlayStateChange(object sender, AxWMPLib._WMPOCXEvents_PlayStateChangeEvent e)
         {
-            // The title update goes through Invoke, and ActiveForm is null when another
-            // application has focus, so then the title is left unchanged.
             this.Invoke(new ThreadStart(() =>
             {
-                if (System.Windows.Forms.Form.ActiveForm != null)
-                {
-                    System.Windows.Forms.Form.ActiveForm.Text = "音乐播放器 V01 【 " + playName + " 】";
-                }
+                this.Text = "音乐播放器 V01 【 " + playName + " 】";
             }));
 
             if (axPlayMp3.playState == WMPLib.WMPPlayState.wmppsMediaEnded)
