@@ -266,7 +266,7 @@ namespace MusicPlay
                 foreach (ListViewItem lvItem in this.lv_MusicList.SelectedItems.Cast<ListViewItem>().ToList())
                 {
                     ListViewItem lvTemp = lvItem;       // 要移动的单项
-                    int indexTemp = lvItem.Index;       // 选择行的索引
+                    int indexTemp = this.lv_MusicList.Items.IndexOf(lvItem);       // 选择行的索引
                     this.lv_MusicList.Items.RemoveAt(indexTemp);  // 删除要移动的那一行
                     this.lv_MusicList.Items.Insert(indexTemp + selectCount, lvTemp);// 在下一行插入要移动的行
                 }
