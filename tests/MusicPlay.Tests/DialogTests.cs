@@ -53,7 +53,7 @@ public class DialogTests
             foreach (int row in new[] { 0, 2 })
             {
                 ListViewItem song = main.lv_MusicDown.Items[row];
-                string file = AppDomain.CurrentDomain.BaseDirectory + song.SubItems[1].Text + " - " + song.SubItems[2].Text + ".wav";
+                string file = Ui.Dir + song.SubItems[1].Text + " - " + song.SubItems[2].Text + ".wav";
                 File.Delete(file);
                 Ui.Select(main.lv_MusicDown, row);
                 Ui.Messages.Clear();
@@ -80,7 +80,7 @@ public class DialogTests
             }, Ui.Ok, Ui.Cancel);
             Ui.Click(main.lv_MusicDown, "下载音乐");
             Assert.Equal(new[] { "错误,请先输入保存路径!" }, Ui.Messages);
-            Assert.False(File.Exists(AppDomain.CurrentDomain.BaseDirectory + "一百万个可能 - Christine Welch.wav"));
+            Assert.False(File.Exists(Ui.Dir + "一百万个可能 - Christine Welch.wav"));
         }
     }
 }

@@ -14,10 +14,21 @@ using Xunit;
 /// <summary>Drives the program's forms as a user does: menus, dialogs and message boxes.</summary>
 static class Ui
 {
-    public static readonly string ListFile = AppDomain.CurrentDomain.BaseDirectory + "List.music";
+    public static readonly string Dir = Path.GetDirectoryName(typeof(Ui).Assembly.Location) + "/";
+    public static readonly string ListFile = Dir + "List.music";
     public static readonly List<string> Messages = new List<string>();
     public static readonly Action<Form> Ok = f => f.DialogResult = DialogResult.OK;
     public static readonly Action<Form> Cancel = f => f.DialogResult = DialogResult.Cancel;
+
+    /// <summary>
+    /// The program's BaseDirectory is the exe's folder: make this test host's (Mono keeps the domain's
+    /// setup in SetupInformationNoCopy) the tests' folder, where MusicPlay.exe lies too.
+    /// </summary>
+    static Ui()
+    {
+        PropertyInfo setup = typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.NonPublic | BindingFlags.Instance);
+        ((AppDomainSetup)setup.GetValue(AppDomain.CurrentDomain)).ApplicationBase = Dir;
+    }
 
     /// <summary>Starts Main with List.music holding these "name◆url" lines (none: no file).</summary>
     public static Main Start(params string[] lines)
@@ -158,7 +169,7 @@ public class KugouStub : IDisposable
     {
         if (!Listening())
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            string dir = Ui.Dir;
             while (!File.Exists(Path.Combine(dir, "stubs", "kugou_stub.py"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
             process = Process.Start(new ProcessStartInfo("python3", Path.Combine(dir, "stubs", "kugou_stub.py")) { UseShellExecute = false });
             for (int i = 0; i < 100 && !Listening(); i++) Thread.Sleep(100);
