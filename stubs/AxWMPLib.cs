@@ -26,7 +26,6 @@ namespace WMPLib
 
     public class IWMPPlaylist
     {
-        public string name;
         public List<IWMPMedia> items = new List<IWMPMedia>();
 
         public void appendItem(IWMPMedia media)
@@ -50,26 +49,10 @@ namespace AxWMPLib
 {
     public class _WMPOCXEvents_PlayStateChangeEvent
     {
-        public int newState;
-
-        public _WMPOCXEvents_PlayStateChangeEvent(int newState)
-        {
-            this.newState = newState;
-        }
     }
 
     public class _WMPOCXEvents_MouseDownEvent
     {
-        public short nButton;
-        public int fX;
-        public int fY;
-
-        public _WMPOCXEvents_MouseDownEvent(short nButton, int fX, int fY)
-        {
-            this.nButton = nButton;
-            this.fX = fX;
-            this.fY = fY;
-        }
     }
 
     public delegate void _WMPOCXEvents_PlayStateChangeEventHandler(object sender, _WMPOCXEvents_PlayStateChangeEvent e);
@@ -124,13 +107,7 @@ namespace AxWMPLib
 
         public WMPLib.IWMPPlaylist newPlaylist(string name, string url)
         {
-            WMPLib.IWMPPlaylist playlist = new WMPLib.IWMPPlaylist();
-            playlist.name = name;
-            if (url != "")
-            {
-                playlist.appendItem(this.newMedia(url));
-            }
-            return playlist;
+            return new WMPLib.IWMPPlaylist();
         }
 
         public WMPLib.IWMPMedia newMedia(string url)
@@ -166,7 +143,7 @@ namespace AxWMPLib
                 this.Invalidate();
                 if (this.PlayStateChange != null)
                 {
-                    this.PlayStateChange(this, new _WMPOCXEvents_PlayStateChangeEvent((int)state));
+                    this.PlayStateChange(this, new _WMPOCXEvents_PlayStateChangeEvent());
                 }
             }));
         }
@@ -191,7 +168,7 @@ namespace AxWMPLib
             base.OnMouseDown(e);
             if (this.MouseDownEvent != null)
             {
-                this.MouseDownEvent(this, new _WMPOCXEvents_MouseDownEvent((short)e.Button, e.X, e.Y));
+                this.MouseDownEvent(this, new _WMPOCXEvents_MouseDownEvent());
             }
         }
     }
