@@ -132,9 +132,9 @@ static class Ui
     }
 
     /// <summary>Clicks a dialog's button once the timer's step has returned.</summary>
-    public static void Press(Form dialog, Func<Control, bool> isButton)
+    public static void Press(Form dialog, Func<Button, bool> isButton)
     {
-        Button button = dialog.Controls.OfType<Button>().First(b => isButton(b));
+        Button button = dialog.Controls.OfType<Button>().First(isButton);
         dialog.BeginInvoke(new MethodInvoker(button.PerformClick));
     }
 
