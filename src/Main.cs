@@ -105,11 +105,12 @@ namespace MusicPlay
                 // The static callback must be set before the thread starts so results are routed
                 // to UpdateDown on this form.
                 TaskDown.update = new UpdateListDown(UpdateDown);
+                string keyword = this.text_search.Text;
                 thread = new Thread(new ThreadStart(() =>
                 {
-                    // The constructor runs the search on this background thread; text_search.Text
-                    // is read here off the UI thread.
-                    TaskDown task = new TaskDown(this.text_search.Text, 1);
+                    // The constructor runs the search on this background thread with the name
+                    // read above on the UI thread.
+                    TaskDown task = new TaskDown(keyword, 1);
                 }));
                 thread.IsBackground = true;
                 thread.Start();
