@@ -62,9 +62,12 @@ namespace MusicPlay
                     for (int i = 0; i < contexts.Length; i++)
                     {
                         string contextStr = contexts[i];
-                        // A line without '◆' yields one element, so strs[1] throws; a blank line
-                        // does the same.
                         string[] strs = contextStr.Split('◆');
+                        // A blank line or a line without '◆' holds no song and is skipped.
+                        if (strs.Length < 2)
+                        {
+                            continue;
+                        }
                         // The sequence number comes from the file line, so a skipped duplicate
                         // leaves a gap, e.g. lines 1,2,3 with line 2 repeated show as 1 and 3.
                         ListViewItem lvItem = new ListViewItem((i + 1).ToString());
@@ -336,7 +339,11 @@ namespace MusicPlay
                     {
                         string contextStr = contexts[i];
                         string[] strs = contextStr.Split('◆');
-                        ListViewItem lvItem = new ListViewItem((i+1).ToString());
+                        if (strs.Length < 2)
+                        {
+                            continue;
+                        }
+                        ListViewItem lvItem = new ListViewItem((this.lv_MusicList.Items.Count + 1).ToString());
                         lvItem.SubItems.Add(strs[0]);
                         lvItem.SubItems.Add(strs[1]);
                         if (!musicList.Contains(strs[1]))
