@@ -480,14 +480,13 @@ namespace MusicPlay
             DialogResult result = MessageBox.Show("窗口关闭后，播放列表将会消失！是否现在保存", "退出提醒", msgButton);
             if (result == DialogResult.OK)
             {
-                // An empty playlist is not saved, so the existing List.music is kept and reloaded
-                // next start.
+                // An empty playlist leaves no List.music, so the next start begins empty.
+                if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\List.music"))
+                {
+                    File.Delete(AppDomain.CurrentDomain.BaseDirectory + "\\List.music");
+                }
                 if (this.lv_MusicList.Items.Count > 0)
                 {
-                    if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\List.music"))
-                    {
-                        File.Delete(AppDomain.CurrentDomain.BaseDirectory + "\\List.music");
-                    }
                     for (int i = 0; i < this.lv_MusicList.Items.Count; i++)
                     {
                         string name = this.lv_MusicList.Items[i].SubItems[1].Text;
