@@ -35,7 +35,7 @@ namespace MusicPlay
         private ToolStripMenuItem tsl_testMusic;
         private ToolStripMenuItem tsl_copyMusicUrl;
         private NotifyIcon notifyIcon_msg;
-        private ToolStripMenuItem tsm_musicListImport;
+        private ToolStripMenuItem tsm_musicListExport;
         private AxWMPLib.AxWindowsMediaPlayer axPlayMp3;
         private ToolStripMenuItem tsm_musicListPlay;
         private Timer timer_scroll;
@@ -73,7 +73,7 @@ namespace MusicPlay
             this.tsm_musicListDown = new System.Windows.Forms.ToolStripMenuItem();
             this.tsm_musicListInput = new System.Windows.Forms.ToolStripMenuItem();
             this.tsm_musicListClear = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsm_musicListImport = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsm_musicListExport = new System.Windows.Forms.ToolStripMenuItem();
             this.tsm_musicListPlay = new System.Windows.Forms.ToolStripMenuItem();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             this.groupBox2 = new System.Windows.Forms.GroupBox();
@@ -156,7 +156,7 @@ namespace MusicPlay
             this.tsm_musicListDown,
             this.tsm_musicListInput,
             this.tsm_musicListClear,
-            this.tsm_musicListImport,
+            this.tsm_musicListExport,
             this.tsm_musicListPlay});
             this.Menu_List.Name = "Menu_List";
             this.Menu_List.Size = new System.Drawing.Size(149, 180);
@@ -203,12 +203,12 @@ namespace MusicPlay
             this.tsm_musicListClear.Text = "清空歌曲";
             this.tsm_musicListClear.Click += new System.EventHandler(this.tsm_musicListClear_Click);
             // 
-            // tsm_musicListImport
+            // tsm_musicListExport
             // 
-            this.tsm_musicListImport.Name = "tsm_musicListImport";
-            this.tsm_musicListImport.Size = new System.Drawing.Size(148, 22);
-            this.tsm_musicListImport.Text = "导出音乐列表";
-            this.tsm_musicListImport.Click += new System.EventHandler(this.tsm_musicListImport_Click);
+            this.tsm_musicListExport.Name = "tsm_musicListExport";
+            this.tsm_musicListExport.Size = new System.Drawing.Size(148, 22);
+            this.tsm_musicListExport.Text = "导出音乐列表";
+            this.tsm_musicListExport.Click += new System.EventHandler(this.tsm_musicListExport_Click);
             // 
             // tsm_musicListPlay
             // 

@@ -293,10 +293,10 @@ namespace MusicPlay
         #region 导出列表
 
         /// <summary>
-        /// Despite the name, this handler exports the playlist to List.music beside the program,
+        /// Exports the playlist to List.music beside the program,
         /// replacing the file, in the format Main_Load reads.
         /// </summary>
-        private void tsm_musicListImport_Click(object sender, EventArgs e)
+        private void tsm_musicListExport_Click(object sender, EventArgs e)
         {
             if (this.lv_MusicList.Items.Count > 0)
             {
