@@ -28,8 +28,7 @@ namespace MusicPlay
                 // A null or empty proxy leaves the default system proxy in place.
                 if (!(proxy==null||proxy == "")) 
                 {
-                    WebProxy webproxy = new WebProxy(proxy);
-                    myReq.Proxy = webproxy;
+                    myReq.Proxy = new WebProxy(proxy);
                 }
                 myReq.ContentType = "application/x-www-form-urlencoded";
                 byte[] postData = System.Text.Encoding.GetEncoding("utf-8").GetBytes(param);

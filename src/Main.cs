@@ -219,10 +219,9 @@ namespace MusicPlay
             {
                 if (this.lv_MusicList.SelectedItems.Contains(lvItem))
                 {
-                    int inx = lvItem.Index;
                     if (this.lv_MusicList.SelectedItems.Count != 0)
                     {
-                        this.lv_MusicList.Items.RemoveAt(inx);
+                        this.lv_MusicList.Items.RemoveAt(lvItem.Index);
                         musicList.Remove(lvItem.SubItems[2].Text);
                         this.groupBox1.Text = "播放列表(" + this.lv_MusicList.Items.Count + ")";
                     }
@@ -242,10 +241,9 @@ namespace MusicPlay
                 // 循环执行删除再插入操作
                 foreach (ListViewItem lvItem in this.lv_MusicList.SelectedItems)
                 {
-                    ListViewItem lvTemp = lvItem;       // 要移动的单项
                     int indexTemp = lvItem.Index;       // 选择行的索引
                     this.lv_MusicList.Items.RemoveAt(indexTemp);  // 删除要上移的那一行
-                    this.lv_MusicList.Items.Insert(indexTemp - 1, lvTemp); // 在上一行插入要上移的行
+                    this.lv_MusicList.Items.Insert(indexTemp - 1, lvItem); // 在上一行插入要上移的行
                 }
 
                 this.lv_MusicList.EndUpdate();     // 开始正常更新
@@ -269,10 +267,9 @@ namespace MusicPlay
                 // 循环执行删除再插入操作
                 foreach (ListViewItem lvItem in this.lv_MusicList.SelectedItems.Cast<ListViewItem>().ToList())
                 {
-                    ListViewItem lvTemp = lvItem;       // 要移动的单项
                     int indexTemp = this.lv_MusicList.Items.IndexOf(lvItem);       // 选择行的索引
                     this.lv_MusicList.Items.RemoveAt(indexTemp);  // 删除要移动的那一行
-                    this.lv_MusicList.Items.Insert(indexTemp + selectCount, lvTemp);// 在下一行插入要移动的行
+                    this.lv_MusicList.Items.Insert(indexTemp + selectCount, lvItem);// 在下一行插入要移动的行
                 }
 
                 this.lv_MusicList.EndUpdate();     // 开始正常更新
@@ -374,9 +371,7 @@ namespace MusicPlay
         {
             if (this.lv_MusicDown.SelectedIndices != null && this.lv_MusicDown.SelectedIndices.Count > 0)
             {
-                int index = (this.lv_MusicList.Items.Count + 1);
-                // Preview plays the URL directly without adding it to the playlist; index here is
-                // unused.
+                // Preview plays the URL directly without adding it to the playlist.
                 playName = this.lv_MusicDown.Items[this.lv_MusicDown.SelectedIndices[0]].SubItems[1].Text;
                 string openPath = this.lv_MusicDown.Items[this.lv_MusicDown.SelectedIndices[0]].SubItems[3].Text;
                 this.axPlayMp3.URL = openPath;
@@ -476,8 +471,7 @@ namespace MusicPlay
         /// </summary>
         private void Main_FormClosed(object sender, FormClosedEventArgs e)
         {
-            MessageBoxButtons msgButton = MessageBoxButtons.OKCancel;
-            DialogResult result = MessageBox.Show("窗口关闭后，播放列表将会消失！是否现在保存", "退出提醒", msgButton);
+            DialogResult result = MessageBox.Show("窗口关闭后，播放列表将会消失！是否现在保存", "退出提醒", MessageBoxButtons.OKCancel);
             if (result == DialogResult.OK)
             {
                 // An empty playlist leaves no List.music, so the next start begins empty.
