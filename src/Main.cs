@@ -56,13 +56,12 @@ namespace MusicPlay
             {
                 // Each line is "name◆url" in the system ANSI code page, the same format and
                 // encoding that export and close write.
-                string[] contexts = File.ReadAllLines(filePath, Encoding.Default);
-                if (contexts.Length > 0)
+                string[] lines = File.ReadAllLines(filePath, Encoding.Default);
+                if (lines.Length > 0)
                 {
-                    for (int i = 0; i < contexts.Length; i++)
+                    for (int i = 0; i < lines.Length; i++)
                     {
-                        string contextStr = contexts[i];
-                        string[] strs = contextStr.Split('◆');
+                        string[] strs = lines[i].Split('◆');
                         // A blank line or a line without '◆' holds no song and is skipped.
                         if (strs.Length < 2)
                         {
@@ -252,7 +251,7 @@ namespace MusicPlay
         }
         #endregion
 
-        #region 移动移动歌曲
+        #region 下移音乐
         private void tsm_musicListDown_Click(object sender, EventArgs e)
         {
             // 判断是否选择了行，并且选择的行数不是表格的末尾
@@ -319,23 +318,22 @@ namespace MusicPlay
 
         private void tsm_musicListInput_Click(object sender, EventArgs e)
         {
-            OpenFileDialog openDig = new OpenFileDialog();
-            openDig.Filter = "文本文档|*.music";
+            OpenFileDialog openDialog = new OpenFileDialog();
+            openDialog.Filter = "文本文档|*.music";
             // The dialog result is ignored; after Cancel FileName stays empty, so the check below
             // skips the import.
-            openDig.ShowDialog();
-            string filePath = openDig.FileName;
+            openDialog.ShowDialog();
+            string filePath = openDialog.FileName;
 
             if (filePath != null && filePath != "")
             {
                 // Same "name◆url" format and duplicate rule as startup loading.
-                string[] contexts = File.ReadAllLines(filePath, Encoding.Default);
-                if (contexts.Length > 0)
+                string[] lines = File.ReadAllLines(filePath, Encoding.Default);
+                if (lines.Length > 0)
                 {
-                    for (int i = 0; i < contexts.Length; i++)
+                    for (int i = 0; i < lines.Length; i++)
                     {
-                        string contextStr = contexts[i];
-                        string[] strs = contextStr.Split('◆');
+                        string[] strs = lines[i].Split('◆');
                         if (strs.Length < 2)
                         {
                             continue;
